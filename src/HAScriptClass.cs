@@ -549,5 +549,17 @@ namespace hawin32
         /// </summary>
         [PreserveSig, DispId(0xc0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int haRestrictMenusAll(bool fRestrict);
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event IHAScriptEvents_InitEventHandler Init;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event IHAScriptEvents_OnTransferBeginEventHandler OnTransferBegin;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event IHAScriptEvents_OnTransferEndEventHandler OnTransferEnd;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event IHAScriptEvents_OnBeforeConnectEventHandler OnBeforeConnect;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event IHAScriptEvents_OnAfterConnectEventHandler OnAfterConnect;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event IHAScriptEvents_OnDisconnectEventHandler OnDisconnect;
     }
 }

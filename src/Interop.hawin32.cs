@@ -951,4 +951,92 @@ namespace hawin32
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         int haRestrictMenusAll(bool fRestrict);
     }
+
+    /// <summary>
+    /// Outgoing event interface: the program calls these members on a sink by dispatch ID, so
+    /// DispIds 1 to 6 must stay as they are; renaming or reordering members is harmless.
+    /// </summary>
+    [ComImport, Guid("DA48AE40-87F4-11CF-AE76-00AA0030EBC8"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    public interface IHAScriptEvents
+    {
+        [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void Init();
+        [DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OnTransferBegin();
+        [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OnTransferEnd();
+        [DispId(4), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OnBeforeConnect();
+        [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OnAfterConnect();
+        [DispId(6), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        void OnDisconnect();
+    }
+
+    [ComImport, Guid("5178CCE2-AAEF-11CE-AE75-00AA0030EBC8"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    public interface IHyperACCESS
+    {
+        /// <summary>
+        /// Takes the session name as a BSTR and returns the session as a bare IDispatch, so members
+        /// on the result bind late at run time.
+        /// </summary>
+        [DispId(1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object haInitialize([MarshalAs(UnmanagedType.BStr)] string lpctstrName);
+    }
+
+    /// <summary>
+    /// These delegates are left hidden from COM because only .NET handlers subscribe to them; each
+    /// has no parameters to match its event.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IHAScriptEvents_InitEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IHAScriptEvents_OnAfterConnectEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IHAScriptEvents_OnBeforeConnectEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IHAScriptEvents_OnDisconnectEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IHAScriptEvents_OnTransferBeginEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IHAScriptEvents_OnTransferEndEventHandler();
+
+    /// <summary>
+    /// The .NET side of IHAScriptEvents: one event per member, each typed by its delegate above.
+    /// The runtime hands += and -= on a session to the provider named here, which advises a sink
+    /// on the session's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(IHAScriptEvents), typeof(IHAScriptEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface IHAScriptEvents_Event
+    {
+        event IHAScriptEvents_InitEventHandler Init;
+        event IHAScriptEvents_OnTransferBeginEventHandler OnTransferBegin;
+        event IHAScriptEvents_OnTransferEndEventHandler OnTransferEnd;
+        event IHAScriptEvents_OnBeforeConnectEventHandler OnBeforeConnect;
+        event IHAScriptEvents_OnAfterConnectEventHandler OnAfterConnect;
+        event IHAScriptEvents_OnDisconnectEventHandler OnDisconnect;
+    }
+
+    /// <summary>
+    /// What callers use for a session: the IHAScript Guid, so a cast succeeds on any object that
+    /// answers IHAScript, and new HAScript() creates HAScriptClass.
+    /// </summary>
+    [ComImport, Guid("7DEDFB80-7040-11CF-AE76-00AA0030EBC8"), CoClass(typeof(HAScriptClass))]
+    public interface HAScript : IHAScript, IHAScriptEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// What callers use for the application object; new HyperACCESS() creates HyperACCESSClass.
+    /// </summary>
+    [ComImport, Guid("5178CCE2-AAEF-11CE-AE75-00AA0030EBC8"), CoClass(typeof(HyperACCESSClass))]
+    public interface HyperACCESS : IHyperACCESS
+    {
+    }
 }
