@@ -12,11 +12,6 @@ namespace hawin32.Tests
     {
         private const int OK = (int) HA_CONSTANTS.HA_ERR_OK;
 
-        public JobTests()
-        {
-            AutomationServer.Start();
-        }
-
         internal static HAScript Attach(string name)
         {
             AutomationServer.Start();
@@ -32,6 +27,7 @@ namespace hawin32.Tests
         [Fact]
         public void NewHAScriptCreatesASession()
         {
+            AutomationServer.Start();
             HAScript session = new HAScript();
             Assert.Equal(OK, session.haCreateNewSession("Direct"));
             Assert.Equal("Direct", session.haGetNameString());
