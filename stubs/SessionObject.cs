@@ -86,7 +86,7 @@ namespace hawin32.Stubs
         private readonly List<string> sendList = new List<string>();
         private readonly Dictionary<int, FileStream> files = new Dictionary<int, FileStream>();
         private string name;
-        private bool connected;
+        private int status = (int) HA_CONSTANTS.HA_NOTSTARTED;
         private int lastHandle;
 
         public SessionObject(string name)
@@ -224,12 +224,12 @@ namespace hawin32.Stubs
 
         public int haConnectSession(int nMode) { return this.Connect(); }
         public int haConnectAndDial(int lMode, string pszNumber) { return this.Connect(); }
-        public int haGetConnectionStatus() { return this.connected ? 1 : 0; }
+        public int haGetConnectionStatus() { return this.status; }
         public int haWaitForConnection(int nStatus, int lTimeout) { return nStatus == this.haGetConnectionStatus() ? OK : TimedOut; }
 
         public int haDisconnectSession()
         {
-            this.connected = false;
+            this.status = (int) HA_CONSTANTS.HA_DISCONNECTED;
             this.events.Fire(sink => sink.OnDisconnect());
             return OK;
         }
@@ -237,7 +237,7 @@ namespace hawin32.Stubs
         private int Connect()
         {
             this.events.Fire(sink => sink.OnBeforeConnect());
-            this.connected = true;
+            this.status = (int) HA_CONSTANTS.HA_CONNECTED;
             this.events.Fire(sink => sink.OnAfterConnect());
             return OK;
         }
@@ -281,7 +281,7 @@ namespace hawin32.Stubs
 
         private int Type(string text)
         {
-            if (this.connected)
+            if (this.status == (int) HA_CONSTANTS.HA_CONNECTED)
             {
                 this.received.Append(text);
                 this.input.Append(text);

@@ -41,7 +41,7 @@ namespace hawin32.Tests
             Assert.Equal((int) HA_CONSTANTS.HA_CONNECTED, session.haGetConnectionStatus());
             Assert.Equal(OK, session.haWaitForConnection((int) HA_CONSTANTS.HA_CONNECTED, 1000));
             Assert.Equal(OK, session.haDisconnectSession());
-            Assert.Equal((int) HA_CONSTANTS.HA_ERR_TIMED_OUT, session.haWaitForConnection((int) HA_CONSTANTS.HA_CONNECTED, 1000));
+            Assert.Equal(OK, session.haWaitForConnection((int) HA_CONSTANTS.HA_DISCONNECTED, 1000));
         }
 
         [Fact]
