@@ -357,7 +357,7 @@ namespace hawin32.Stubs
         {
             return this.WithFile(handle, stream =>
             {
-                byte[] bytes = Bytes.GetBytes(Convert.ToString(buffer));
+                byte[] bytes = buffer as byte[] ?? Bytes.GetBytes(Convert.ToString(buffer));
                 return Run(() => stream.Write(bytes, 0, bytes.Length));
             });
         }

@@ -92,11 +92,12 @@ namespace hawin32.Tests
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             int handle = session.haFileOpen(path, "w");
             Assert.Equal(OK, session.haFileWrite(handle, "first line"));
+            Assert.Equal(OK, session.haFileWrite(handle, new byte[] { 0x21 }));
             Assert.Equal(OK, session.haFileClose(handle));
             Assert.True(session.haFileExists(path));
             handle = session.haFileOpen(path, "r");
             Assert.Equal("first", session.haFileRead(handle, 5));
-            Assert.Equal(" line", session.haFileRead(handle));
+            Assert.Equal(" line!", session.haFileRead(handle));
             Assert.Equal(OK, session.haFileClose(handle));
             Assert.Equal((int) HA_CONSTANTS.HA_ERR_BAD_HANDLE, session.haFileClose(handle));
             Assert.Equal(OK, session.haFileDelete(path));
