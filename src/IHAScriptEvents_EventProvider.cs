@@ -25,12 +25,10 @@ namespace hawin32
         /// </summary>
         private void Init()
         {
-            IConnectionPoint ppCP = null;
             // Must match the outgoing interface the component exposes, otherwise no connection
             // point is found.
             Guid riid = new Guid(new byte[] { 0x40, 0xae, 0x48, 0xda, 0xf4, 0x87, 0xcf, 0x11, 0xae, 0x76, 0, 170, 0, 0x30, 0xeb, 200 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -50,11 +48,9 @@ namespace hawin32
                 // Each subscription gets its own sink and cookie. Adding the same handler twice
                 // registers two sinks and delivers the event twice.
                 IHAScriptEvents_SinkHelper helper = new IHAScriptEvents_SinkHelper();
-                int pdwCookie = 0;
                 // Advise runs before the sink is stored. If it throws, the list is unchanged, but
                 // the connection point found by Init is still held.
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // The delegate is assigned after Advise. An event fired in between reaches a null
                 // delegate in the sink and is dropped.
                 helper.m_InitDelegate = handler;
@@ -79,9 +75,7 @@ namespace hawin32
                     this.Init();
                 }
                 IHAScriptEvents_SinkHelper helper = new IHAScriptEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnAfterConnectDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -104,9 +98,7 @@ namespace hawin32
                     this.Init();
                 }
                 IHAScriptEvents_SinkHelper helper = new IHAScriptEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnBeforeConnectDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -129,9 +121,7 @@ namespace hawin32
                     this.Init();
                 }
                 IHAScriptEvents_SinkHelper helper = new IHAScriptEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnDisconnectDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -154,9 +144,7 @@ namespace hawin32
                     this.Init();
                 }
                 IHAScriptEvents_SinkHelper helper = new IHAScriptEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnTransferBeginDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -179,9 +167,7 @@ namespace hawin32
                     this.Init();
                 }
                 IHAScriptEvents_SinkHelper helper = new IHAScriptEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnTransferEndDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
