@@ -14,7 +14,7 @@ namespace hawin32
     /// IHAScriptEvents_Event are connected to the object's event source when they are first
     /// attached.
     /// </summary>
-    [ComImport, Guid("7DEDFB81-7040-11CF-AE76-00AA0030EBC8"), TypeLibType(2), ComSourceInterfaces("hawin32.IHAScriptEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("7DEDFB81-7040-11CF-AE76-00AA0030EBC8"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("hawin32.IHAScriptEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
     public class HAScriptClass : IHAScript, HAScript, IHAScriptEvents_Event
     {
         /// <summary>
